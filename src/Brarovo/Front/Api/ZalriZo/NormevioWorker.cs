@@ -1,0 +1,310 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Brarovo.Front.Api.ZalriZo.Properties;
+using LansaNex;
+
+namespace Brarovo.Front.Api.ZalriZo
+{
+    /// <summary>
+    /// Wraps one FP client bound to a device server address; every call goes through ExecuteCommand
+    /// to serialise access.
+    /// </summary>
+    internal class NormevioWorker : IDisposable
+    {
+        private FP fp;
+
+        public string SerialNumber;
+        public string PINNumber;
+        private static ILog Log => PluginContext.Log;
+        private object lockExecuteCommand1 = new object();
+        private object lockExecuteCommand2 = new object();
+        private string serveraddress;
+
+        public NormevioWorker(string _serveraddress)
+        {
+            serveraddress = _serveraddress;
+            serveraddress += serveraddress.EndsWith("/") ? "" : "/";
+
+            fp = new FP
+            {
+                ServerAddress = serveraddress
+            };
+
+            fp.useDebugOutput = Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.NormevioDebug;
+
+            Log.Info($"FPCore information:");
+            Log.Info($" - VersionDef  : {fp.VersionDef}");
+            Log.Info($" - VersionCore : {fp.VersionCore}");
+        }
+
+        /// <summary>
+        /// Инициализация
+        /// </summary>
+        internal bool Initialize()
+        {
+            // Any failure in the three steps returns false; the exception is logged by
+            // ExecuteCommand, then swallowed here.
+            var success = false;
+            try
+            {
+                // Device TCP settings must reach the server before status or CU numbers can be
+                // read from the device.
+                ServerSetDeviceTcpSettings(Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.CashRegisterIpAddr, Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.CashRegisterPort, Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.CashRegisterPassword);
+                ReadStatus();
+                // Fills SerialNumber and PINNumber, which OpenCreditNote later sends as customer
+                // data.
+                ReadCUnumbers();
+                success = true;
+            }
+            catch { }
+            return success;
+        }
+
+        /// <summary>
+        /// Отменить документ
+        /// </summary>
+        public void CancelReceipt() => ExecuteCommand(() => fp.CancelReceipt());
+
+        /// <summary>
+        /// Проверить статус перед фискализацией
+        /// </summary>
+        public void CheckStatusBeforeFiscal()
+        {
+            // A receipt left open by an earlier failed sale would block a new one, so it is
+            // cancelled first.
+            var statusRes = ReadStatus();
+
+            // Фискальный документ открыт
+            if (statusRes.Opened_Fiscal_Receipt)
+            {
+                Log.Warn($"NormevioWorker.CheckStatusBeforeFiscal :: Opened Fiscal Receipt already exist. Try close and continue.");
+                CancelReceipt();
+            }
+        }
+
+        /// <summary>
+        /// Снять дневной отчет по ставкам
+        /// </summary>
+        /// <returns>DailyAmountsByVATRes</returns>
+        public DailyAmountsByVATRes ReadDailyAmountsByVAT() => ExecuteCommand(() =>
+        {
+            Log.Info($"ReadDailyAmountsByVAT :: ");
+            return fp.ReadDailyAmountsByVAT();
+        });
+
+        /// <summary>
+        /// Дневной отчет
+        /// </summary>
+        public void DailyReport() => ExecuteCommand(() =>
+        {
+            Log.Info($"DailyReport :: ");
+            fp.DailyReport();
+        });
+
+        public string ServerSetDeviceTcpSettings(string addr, int port, string password) => ExecuteCommand(() =>
+        {
+            Log.Info($"ServerSetDeviceTcpSettings :: Printer TCP settings {addr}, {port}, ***");
+            return fp.ServerSetDeviceTcpSettings(addr, port, password);
+        });
+
+        public string ServerSetDeviceSerialPortSettings(string serialPort, int baudRate) => ExecuteCommand(() =>
+        {
+            Log.Info($"ServerSetDeviceSerialPortSettings :: Printer Serial settings {serialPort}, {baudRate}");
+            return fp.ServerSetDeviceSerialPortSettings(serialPort, baudRate);
+        });
+
+        /// <summary>
+        /// Прочитать статус
+        /// </summary>
+        public StatusRes ReadStatus() => ExecuteCommand(() =>
+        {
+            PluginHelpers.Debug(Log, "ReadStatus");
+            return fp.ReadStatus();
+        });
+
+        /// <summary>
+        /// Прочитать серийный номер
+        /// </summary>
+        public void ReadCUnumbers()
+        {
+            ExecuteCommand(() =>
+            {
+                PluginHelpers.Debug(Log, "ReadCUnumbers");
+                var result = fp.ReadCUnumbers();
+                SerialNumber = result.SerialNumber;
+                PINNumber = result.PINnumber;
+            });
+        }
+
+        /// <summary>
+        /// Получение информации о текущем чеке
+        /// </summary>
+        public CurrentReceiptInfoRes ReadCurrentReceiptInfo() => ExecuteCommand(() =>
+        {
+            var result_ = fp.ReadCurrentReceiptInfo();
+
+            return result_;
+        });
+
+        /// <summary>
+        /// Закрытие чека
+        /// </summary>
+        public CloseReceiptRes CloseReceipt() => ExecuteCommand(() =>
+        {
+            var closeRes = fp.CloseReceipt();
+
+            return closeRes;
+        });
+
+        /// <summary>
+        /// Продажа в один приём с позицией из внешней базы
+        /// </summary>
+        public void SellPLUfromExtDB(
+                                    string productName,
+                                    OptionVATClass vatName,
+                                    decimal resultSum,
+                                    string measureUnit,
+                                    string hsCode,
+                                    string hsName,
+                                    decimal vatGr,
+                                    decimal amount,
+                                    decimal discount) => ExecuteCommand(() =>
+                                    {
+                                        fp.SellPLUfromExtDB(
+                                            productName,
+                                            vatName,
+                                            resultSum,
+                                            measureUnit,
+                				            hsCode,
+                				            hsName,
+                				            vatGr,
+                                            amount,
+                                            discount
+                                        );
+                                    });
+
+        /// <summary>
+        /// Открытие кредитного чека со свободными данными клиента
+        /// </summary>
+        public void OpenCreditNote(string orderNumber, string relatedInvoiceNum) => ExecuteCommand(() =>
+        {
+            // Header data comes from settings and the PIN read at initialization; if ReadCUnumbers
+            // never succeeded the PIN is null.
+            fp.OpenCreditNoteWithFreeCustomerData(
+                Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.TaxpayerName,
+                PINNumber, Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.HeadQuarters,
+                Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.Address,
+                Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.PostalCodeAndCity,
+                string.Empty,
+                relatedInvoiceNum,
+                orderNumber);
+        });
+
+        /// <summary>
+        /// Чтение даты и времени
+        /// </summary>
+        /// <returns>Системная дата и исходное время</returns>
+        public DateTime ReadDateTime() => ExecuteCommand(() => fp.ReadDateTime());
+
+        /// <summary>
+        /// Открытие чека
+        /// </summary>
+        public void OpenReceipt(string orderNumber) => ExecuteCommand(() => fp.OpenReceipt(OptionReceiptFormat.Brief, orderNumber));
+
+        /// <summary>
+        /// Закрытие содинения
+        /// </summary>
+        public string ServerCloseDeviceConnection() => ExecuteCommand(() =>
+        {
+            PluginHelpers.Debug(Log, "ServerCloseDeviceConnection");
+            return fp.ServerCloseDeviceConnection();
+        });
+
+		/// <summary>
+		/// Closes the device connection on the server; an error here is rethrown out of Dispose.
+		/// </summary>
+		public void Dispose()
+		{
+			ServerCloseDeviceConnection();
+		}
+
+
+        /// <summary>
+        /// Потокобезопасное выполнение команды Execute
+        /// </summary>
+        /// <param name="action"></param>
+        private void ExecuteCommand(Action action)
+        {
+            try
+            {
+                // Actions and functions lock on different objects, so a void call and a
+                // value-returning call can run against the device at the same time.
+                lock (lockExecuteCommand1)
+                {
+                    action();
+                }
+            }
+            catch (Exception ex)
+            {
+                PluginContext.Log.Error($"ExecuteCommand (action) " + action.GetMethodInfo().Name, ex);
+                // Rethrown after logging so callers can pass the exception to HandleException.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Потокобезопасное выполнение команды Execute
+        /// </summary>
+        private T ExecuteCommand<T>(Func<T> func)
+        {
+            try
+            {
+                lock (lockExecuteCommand2)
+                {
+                    return func();
+                }
+            }
+            catch (Exception ex)
+            {
+                PluginContext.Log.Error($"ExecuteCommand (func) " + func.GetMethodInfo().Name, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Обработка исключений
+        /// </summary>
+        public List<string> HandleException(Exception x)
+        {
+            Log.Error("Printer Exception", x);
+            var messageList = new List<string>();
+
+            if (x is SException fpCoreException_1_1) // ESException
+            {
+                switch (fpCoreException_1_1.ErrType)
+                {
+                    case SErrorType.SE_CommandFailed:
+                        // Device status bytes are reported only when at least one is non-zero;
+                        // otherwise a failed command adds no message and the list may be empty.
+                        if (fpCoreException_1_1.STE1 != 0 || fpCoreException_1_1.STE2 != 0) // Фискальное устройство сообщило об ошибке
+                        {
+                            messageList.Add($"STE1 = {fpCoreException_1_1.STE1}, STE2 = {fpCoreException_1_1.STE2}"); // fpCore error message
+                        }
+                        break;
+                    case SErrorType.ErrorInC_Net_Bridge:
+                    case SErrorType.INVALID_PARAM_VALUE:
+                    case SErrorType.HTTP_ProtocolError:
+                    // Every other FPcore error type falls through to its own message text.
+                    default:
+                        messageList.Add(fpCoreException_1_1.Message); // fpCore error message
+                        break;
+                }
+            }
+            else
+                messageList.Add(x.Message);
+
+            return messageList;
+        }
+    }
+}
