@@ -7,6 +7,8 @@ namespace Brarovo.Front.Api.ZalriZo
     /// </summary>
     class NormevioMenu
     {
+        public const int SettingsIp = 10001;
+
         public static List<NormevioMenu> NormevioMenus = new List<NormevioMenu>()
         {
             new NormevioMenu() { Id = 10001, Name = "Reconnect"}

@@ -7,6 +7,7 @@ using Brarovo.Front.Api.Extensions;
 using Brarovo.Front.Api.ZalriZo.Properties;
 using Brarovo.Front.Api.ZalriZo.Resources;
 using Brarovo.Front.Api.UI;
+using LansaNex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -218,13 +219,13 @@ namespace Brarovo.Front.Api.ZalriZo
                         {
                             printer.SellPLUfromExtDB(ordersale.Name,
                                                  ordersale.VatClass,
-                                                 ordersale.ResultSum,
+                                                 ordersale.Price,
                                                  ordersale.MeasuringUnit,
                                                  ordersale.HSCode,
                                                  ordersale.HSName,
                                                  ordersale.VatValue,
                                                  ordersale.Amount,
-                                                 ordersale.Discount);
+                                                 ordersale.Discount / (ordersale.Price * ordersale.Amount) * 100);
                         }
                     }
                     else if (obj.Item1.Status == OrderStatus.Closed)
@@ -304,7 +305,7 @@ namespace Brarovo.Front.Api.ZalriZo
                             if (fpEx.STE1 != 0 || fpEx.STE2 != 0)
                             {
                                 mes = $"STE1 = {fpEx.STE1}, STE2 = {fpEx.STE2}";
-                                mes += GetSTE1(fpEx.STE1) + "\n" + GetSTE2(fpEx.STE2);
+                                mes += "\n" + GetSTE1(fpEx.STE1) + "\n" + GetSTE2(fpEx.STE2);
                                 // 48 in STE1 means the device itself is fine, so the hint comes
                                 // from STE2 alone: 50 is an illegal command, and 51 means a daily
                                 // Z report is pending.

@@ -163,24 +163,24 @@ namespace Brarovo.Front.Api.ZalriZo
         public void SellPLUfromExtDB(
                                     string productName,
                                     OptionVATClass vatName,
-                                    decimal resultSum,
+                                    decimal price,
                                     string measureUnit,
                                     string hsCode,
                                     string hsName,
                                     decimal vatGr,
                                     decimal amount,
-                                    decimal discount) => ExecuteCommand(() =>
+                                    decimal discountPercent) => ExecuteCommand(() =>
                                     {
                                         fp.SellPLUfromExtDB(
                                             productName,
                                             vatName,
-                                            resultSum,
+                                            price,
                                             measureUnit,
                 				            hsCode,
                 				            hsName,
                 				            vatGr,
                                             amount,
-                                            discount
+                                            discountPercent
                                         );
                                     });
 

@@ -30,7 +30,7 @@ namespace Brarovo.Front.Api.ZalriZo
             // max 30 chatrs for name in CRU fiscal receipt
             if (t.Length > 30)
             {
-                t = t.Substring(0, 29);
+                t = t.Substring(0, 30);
             }
 
             return t;
