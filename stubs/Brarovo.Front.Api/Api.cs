@@ -79,6 +79,12 @@ namespace Brarovo.Front.Api
         public Notification<Action<(IReceiptPrinter, IViewManager)>> CafeSessionClosing { get; } = new Notification<Action<(IReceiptPrinter, IViewManager)>>();
     }
 
+    public class PluginsMenuButton
+    {
+        public string Caption { get; set; }
+        public Action<(IViewManager, IReceiptPrinter)> Action { get; set; }
+    }
+
     public interface IOperationService
     {
         IOrder GetOrderById(Guid orderId);
@@ -97,7 +103,7 @@ namespace Brarovo.Front.Api
         private readonly HostRestaurant hostRestaurant = new HostRestaurant();
 
         public Dictionary<Guid, Order> Orders { get; } = new Dictionary<Guid, Order>();
-        public List<(string Caption, Action<(IViewManager, IReceiptPrinter)> Action)> PluginsMenuButtons { get; } = new List<(string, Action<(IViewManager, IReceiptPrinter)>)>();
+        public List<PluginsMenuButton> PluginsMenuButtons { get; } = new List<PluginsMenuButton>();
 
         public OperationService(TextWriter output) => this.output = output;
 
@@ -118,7 +124,7 @@ namespace Brarovo.Front.Api
 
         public IDisposable AddButtonToPluginsMenu(string caption, Action<(IViewManager, IReceiptPrinter)> action)
         {
-            var button = (caption, action);
+            var button = new PluginsMenuButton { Caption = caption, Action = action };
             PluginsMenuButtons.Add(button);
             return new Unsubscriber(() => PluginsMenuButtons.Remove(button));
         }
