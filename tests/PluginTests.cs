@@ -97,7 +97,7 @@ namespace NormevioKenya.Tests
             }
 
             server.Dispose();
-            var plugin = new NormevioPluginKenya();
+            new NormevioPluginKenya();
             Assert.Contains("ERROR: Connection with Normevio cash register not established.", output.ToString());
         }
 
