@@ -21,7 +21,7 @@ namespace NormevioKenya.Tests
 
         public void Dispose() => server.Dispose();
 
-        internal static string FreeAddress()
+        private static string FreeAddress()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

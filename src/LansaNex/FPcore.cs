@@ -23,7 +23,7 @@ namespace LansaNex
     /// </summary>
     public class FPcore
     {
-        public const string DateTimeFormat = "dd-MM-yyyy HH:mm:ss";
+        private const string DateTimeFormat = "dd-MM-yyyy HH:mm:ss";
 
         public string ServerAddress { get; set; }
         public bool useDebugOutput { get; set; }

@@ -58,13 +58,8 @@ namespace FiscalServer
                 case "ServerSetDeviceTcpSettings":
                     DeviceSettings = $"TCP {Arg("Address")}:{Arg("Port")}";
                     return Text("OK");
-                case "ServerSetDeviceSerialPortSettings":
-                    DeviceSettings = $"Serial {Arg("SerialPort")} {Arg("BaudRate")}";
-                    return Text("OK");
                 case "ServerCloseDeviceConnection":
                     DeviceSettings = null;
-                    return Text("OK");
-                case "SendDefinitions":
                     return Text("OK");
             }
             if (DeviceSettings == null)
