@@ -1,5 +1,5 @@
-// Stand-in for the register behind the fiscal device server: its state is computed from the
-// commands it is sent, for the commands that the plugin uses.
+// Stand-in for the fiscal device server and the register behind it: it plays the server calls and
+// the register commands that the plugin and the client library send, its state computed from them.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -58,8 +58,13 @@ namespace FiscalServer
                 case "ServerSetDeviceTcpSettings":
                     DeviceSettings = $"TCP {Arg("Address")}:{Arg("Port")}";
                     return Text("OK");
+                case "ServerSetDeviceSerialPortSettings":
+                    DeviceSettings = $"Serial {Arg("SerialPort")} {Arg("BaudRate")}";
+                    return Text("OK");
                 case "ServerCloseDeviceConnection":
                     DeviceSettings = null;
+                    return Text("OK");
+                case "SendDefinitions":
                     return Text("OK");
             }
             if (DeviceSettings == null)
