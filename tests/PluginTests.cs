@@ -120,6 +120,15 @@ namespace NormevioKenya.Tests
                 Assert.Equal(receipt.InvoiceNum, (string)data["InvoiceNum"]);
                 Assert.Equal(receipt.QRcode, (string)data["QRCode"]);
                 Assert.True(Math.Abs(((DateTime)data["DTPrinter"] - DateTime.Now).TotalMinutes) < 1);
+
+                var halfFree = new OrderCompoundItem
+                {
+                    PrimaryComponent = new OrderCompoundItemComponent { Product = Product("Pizza Margherita"), Price = 590, ResultSum = 0, TaxPercent = 18 },
+                    SecondaryComponent = new OrderCompoundItemComponent { Product = Product("Pizza Hawaii"), Price = 590, ResultSum = 295, TaxPercent = 18, Modifiers = new List<IOrderModifierItem> { new OrderModifierItem { Product = Product("Olives"), Price = 59, Amount = 1, ResultSum = 59, TaxPercent = 18 } } },
+                    CommonModifiers = new List<IOrderModifierItem> { new OrderModifierItem { Product = Product("Thick crust"), Price = 118, Amount = 1, ResultSum = 118, TaxPercent = 18 } }
+                };
+                Cheque(new Order { Number = 9, Status = OrderStatus.Bill, Items = new List<IOrderRootItem> { halfFree } });
+                Assert.Equal(new[] { "Thick crust", "Pizza Hawaii", "Olives" }, Register.ClosedReceipts[1].Lines.Select(l => l.Name));
             }
         }
 

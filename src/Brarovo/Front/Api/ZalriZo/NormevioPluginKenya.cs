@@ -486,12 +486,6 @@ namespace Brarovo.Front.Api.ZalriZo
                     var ordersPrimaryCompound = orderCompound.PrimaryComponent;
                     if (ordersPrimaryCompound != null)
                     {
-                        // A zero-sum primary component skips the whole compound item, including
-                        // its modifiers and any secondary component.
-                        if (ordersPrimaryCompound.ResultSum == decimal.Zero)
-                        {
-                            continue;
-                        }
                         PluginHelpers.Debug(PluginContext.Log, "FillSales (IOrderCompoundItemComponent.PrimaryComponent) :: ==================================================");
                         PluginHelpers.Debug(PluginContext.Log, $"FillSales (IOrderCompoundItemComponent.PrimaryComponent) :: {ordersPrimaryCompound.Product.Name} - {amount}");
                         KenyaVatMap defVatMapOPC = PluginHelpers.GetDefaultPercent(ordersPrimaryCompound.TaxPercent);
@@ -511,9 +505,14 @@ namespace Brarovo.Front.Api.ZalriZo
                         PluginHelpers.Debug(PluginContext.Log, $"FillSales (IOrderCompoundItemComponent.PrimaryComponent) :: Original Tax: {ordersPrimaryCompound.TaxPercent}, Calculated Tax ({defVatMapOPC.OriginalVat}/{defVatMapOPC.AdditionalVat})");
                         PluginHelpers.Debug(PluginContext.Log, $"FillSales (IOrderCompoundItemComponent.PrimaryComponent) :: Original Price: {ordersPrimaryCompound.Price}, Calculated Price ({saleOPC.Price})");
                         PluginHelpers.Debug(PluginContext.Log, $"FillSales (IOrderCompoundItemComponent.PrimaryComponent) :: Original ResultSum: {ordersPrimaryCompound.ResultSum}, Calculated ResultSum ({saleOPC.ResultSum})");
-                        sales.Add(saleOPC);
+                        // A zero-sum primary component is not sold and skips its own modifiers;
+                        // the common modifiers and the secondary component still follow.
+                        if (ordersPrimaryCompound.ResultSum != decimal.Zero)
+                        {
+                            sales.Add(saleOPC);
+                        }
 
-                        if (ordersPrimaryCompound.Modifiers.Any())
+                        if (ordersPrimaryCompound.ResultSum != decimal.Zero && ordersPrimaryCompound.Modifiers.Any())
                         {
                             foreach (IOrderModifierItem modifier in ordersPrimaryCompound.Modifiers)
                             {
