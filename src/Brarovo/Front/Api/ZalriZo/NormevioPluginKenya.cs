@@ -326,6 +326,16 @@ namespace Brarovo.Front.Api.ZalriZo
                             }
                             break;
                     }
+                    // A receipt that the failed command left open is cancelled, so it does not
+                    // block the daily report. If that fails too, both errors are reported.
+                    try
+                    {
+                        printer.CheckStatusBeforeFiscal();
+                    }
+                    catch (Exception ex)
+                    {
+                        mes += "\n" + ex.Message;
+                    }
                     throw new OperationCanceledException(Language.BeforeDoChequeSubscribe_OperationNotCompleted + "\n" + mes);
                 }
                 catch (Exception fpEx)
