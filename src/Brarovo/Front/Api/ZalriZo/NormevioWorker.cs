@@ -18,7 +18,6 @@ namespace Brarovo.Front.Api.ZalriZo
         public string PINNumber;
         private static ILog Log => PluginContext.Log;
         private object lockExecuteCommand1 = new object();
-        private object lockExecuteCommand2 = new object();
         private string serveraddress;
 
         public NormevioWorker(string _serveraddress)
@@ -238,8 +237,8 @@ namespace Brarovo.Front.Api.ZalriZo
         {
             try
             {
-                // Actions and functions lock on different objects, so a void call and a
-                // value-returning call can run against the device at the same time.
+                // Actions and functions lock on the same object, so only one command at a time
+                // reaches the device.
                 lock (lockExecuteCommand1)
                 {
                     action();
@@ -260,7 +259,7 @@ namespace Brarovo.Front.Api.ZalriZo
         {
             try
             {
-                lock (lockExecuteCommand2)
+                lock (lockExecuteCommand1)
                 {
                     return func();
                 }
