@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Xml.Linq;
 using LansaNex;
 using Xunit;
 
@@ -54,6 +55,9 @@ namespace NormevioKenya.Tests
             Assert.EndsWith("262.80", close.QRcode);
             Assert.False(fp.ReadStatus().Opened_Fiscal_Receipt);
             Assert.Equal(262.80m, fp.ReadDailyAmountsByVAT().TurnoverAmountVAT);
+
+            var last = fp.CreateRes<InfoFromLastServerCommunicationRes>(XElement.Parse("<Answer><Res Name='OptionTransactionType' Value='m' /><Res Name='Message' Value='Connection refused' /></Answer>"));
+            Assert.Equal("Connection refused", last.Message);
         }
 
         [Fact]

@@ -166,8 +166,8 @@ namespace LansaNex
         /// </remarks>
         public HTTPS_ServerRes ReadHTTPS_Server()
         {
-            // The request selector ends in 'H', but the response definition expects the three
-            // leading characters R, S, C before the length and address fields.
+            // The response echoes the request selector 'R;S;H' before the length and address
+            // fields.
             return this.CreateRes<HTTPS_ServerRes>(this.Do("ReadHTTPS_Server", new Object[] {
                 }));
         }
@@ -1649,10 +1649,10 @@ namespace LansaNex
 <Response ACK=""false"">
 <Res Name="""" Value=""R"" Type=""OptionHardcoded"" MaxLen=""1"" />
 <Res Name="""" Value=""S"" Type=""OptionHardcoded"" MaxLen=""1"" />
-<Res Name="""" Value=""C"" Type=""OptionHardcoded"" MaxLen=""1"" />
+<Res Name="""" Value=""H"" Type=""OptionHardcoded"" MaxLen=""1"" />
 <Res Name=""ParamLength"" Value="""" Type=""Decimal"" MaxLen=""3""><Desc>Up to 3 symbols for parameter length</Desc></Res>
 <Res Name=""Address"" Value="""" Type=""Text"" MaxLen=""50""><Desc>50 symbols for address</Desc></Res>
-<ResFormatRaw><![CDATA[<'R'><;><'S'><;><'C'><;><ParamLength[1..3]><;><Address[50]>]]></ResFormatRaw>
+<ResFormatRaw><![CDATA[<'R'><;><'S'><;><'H'><;><ParamLength[1..3]><;><Address[50]>]]></ResFormatRaw>
 </Response>
 </Command>
 <Command Name=""SetDeviceTCP_MACAddress"" CmdByte=""0x4E"">
@@ -2120,7 +2120,7 @@ internal invoice counter</Desc></Res>
 - 's' - Status 
 - 'e' - Exception Message</Desc>
 </Res>
-<Res Name=""Message"" Value="""" Type=""Decimal"" MaxLen=""200""><Desc>Up to 200 symbols for the message from the server</Desc></Res>
+<Res Name=""Message"" Value="""" Type=""Text"" MaxLen=""200""><Desc>Up to 200 symbols for the message from the server</Desc></Res>
 <ResFormatRaw><![CDATA[<Option['S']><;> <ServerResponse[1]><;><TransactionType[1]><;><Message[0..200]>]]></ResFormatRaw>
 </Response>
 </Command>

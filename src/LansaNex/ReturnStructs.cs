@@ -94,7 +94,7 @@ namespace LansaNex
     {
         public OptionServerResponse OptionServerResponse { get; set; }
         public OptionTransactionType OptionTransactionType { get; set; }
-        public decimal Message { get; set; }
+        public string Message { get; set; }
     }
 
     /// <summary>
