@@ -33,6 +33,10 @@ namespace Brarovo.Front.Api.ZalriZo
             VatClass = _vatClass;
         }
 
+        public override bool Equals(object obj) => obj is KenyaVatMap map && map.Key == Key;
+
+        public override int GetHashCode() => Key.GetHashCode();
+
         public static void InitializeMapping()
         {
             KenyaVatMaps = new HashSet<KenyaVatMap>();
@@ -75,8 +79,7 @@ namespace Brarovo.Front.Api.ZalriZo
                     continue;
                 }
 
-                // KenyaVatMap does not override Equals or GetHashCode, so the set compares by
-                // reference and a repeated key is still added; this branch is never taken.
+                // The set compares maps by Key, so a repeated key is not added.
                 if (!KenyaVatMaps.Add(new KenyaVatMap(_vatDataByElement[0], _originalVat, _additionalVat, _vatKey)))
                 {
                     Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT '{_vatByLie}' not added, beacuse key '{_vatDataByElement[0]}' already exist.");
