@@ -56,7 +56,7 @@ namespace NormevioKenya.Tests
             Assert.False(fp.ReadStatus().Opened_Fiscal_Receipt);
             Assert.Equal(262.80m, fp.ReadDailyAmountsByVAT().TurnoverAmountVAT);
 
-            var last = fp.CreateRes<InfoFromLastServerCommunicationRes>(XElement.Parse("<Answer><Res Name='OptionTransactionType' Value='m' /><Res Name='Message' Value='Connection refused' /></Answer>"));
+            var last = fp.CreateRes<InfoFromLastServerCommunicationRes>(XElement.Parse("<Answer><Res Name='Message' Value='Connection refused' /></Answer>"));
             Assert.Equal("Connection refused", last.Message);
         }
 
