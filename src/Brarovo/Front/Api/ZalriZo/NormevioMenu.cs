@@ -11,7 +11,7 @@ namespace Brarovo.Front.Api.ZalriZo
 
         public static List<NormevioMenu> NormevioMenus = new List<NormevioMenu>()
         {
-            new NormevioMenu() { Id = 10001, Name = "Reconnect"}
+            new NormevioMenu() { Id = SettingsIp, Name = "Reconnect"}
         };
 
         public int Id { get; set; }

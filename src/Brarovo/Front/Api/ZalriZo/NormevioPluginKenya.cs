@@ -492,7 +492,7 @@ namespace Brarovo.Front.Api.ZalriZo
                 {
                     // A compound item with two halves bills each half as 0.5 of one unit. A
                     // compound with a single component bills it as one whole unit.
-                    decimal amount = orderCompound.SecondaryComponent == null ? decimal.One : new decimal(0.5);
+                    decimal amount = orderCompound.SecondaryComponent == null ? decimal.One : 0.5m;
                     var ordersPrimaryCompound = orderCompound.PrimaryComponent;
                     if (ordersPrimaryCompound != null)
                     {
