@@ -17,7 +17,7 @@ namespace Brarovo.Front.Api.ZalriZo
         public string SerialNumber;
         public string PINNumber;
         private static ILog Log => PluginContext.Log;
-        private object lockExecuteCommand1 = new object();
+        private object lockExecuteCommand = new object();
         private string serveraddress;
 
         public NormevioWorker(string _serveraddress)
@@ -30,7 +30,7 @@ namespace Brarovo.Front.Api.ZalriZo
                 ServerAddress = serveraddress
             };
 
-            fp.useDebugOutput = Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.NormevioDebug;
+            fp.useDebugOutput = Settings.Default.NormevioDebug;
 
             Log.Info($"FPCore information:");
             Log.Info($" - VersionDef  : {fp.VersionDef}");
@@ -49,7 +49,7 @@ namespace Brarovo.Front.Api.ZalriZo
             {
                 // Device TCP settings must reach the server before status or CU numbers can be
                 // read from the device.
-                ServerSetDeviceTcpSettings(Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.CashRegisterIpAddr, Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.CashRegisterPort, Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.CashRegisterPassword);
+                ServerSetDeviceTcpSettings(Settings.Default.CashRegisterIpAddr, Settings.Default.CashRegisterPort, Settings.Default.CashRegisterPassword);
                 ReadStatus();
                 // Fills SerialNumber and PINNumber, which OpenCreditNote later sends as customer
                 // data.
@@ -139,22 +139,12 @@ namespace Brarovo.Front.Api.ZalriZo
         /// <summary>
         /// Получение информации о текущем чеке
         /// </summary>
-        public CurrentReceiptInfoRes ReadCurrentReceiptInfo() => ExecuteCommand(() =>
-        {
-            var result_ = fp.ReadCurrentReceiptInfo();
-
-            return result_;
-        });
+        public CurrentReceiptInfoRes ReadCurrentReceiptInfo() => ExecuteCommand(() => fp.ReadCurrentReceiptInfo());
 
         /// <summary>
         /// Закрытие чека
         /// </summary>
-        public CloseReceiptRes CloseReceipt() => ExecuteCommand(() =>
-        {
-            var closeRes = fp.CloseReceipt();
-
-            return closeRes;
-        });
+        public CloseReceiptRes CloseReceipt() => ExecuteCommand(() => fp.CloseReceipt());
 
         /// <summary>
         /// Продажа в один приём с позицией из внешней базы
@@ -191,10 +181,10 @@ namespace Brarovo.Front.Api.ZalriZo
             // Header data comes from settings and the PIN read at initialization; if ReadCUnumbers
             // never succeeded the PIN is null.
             fp.OpenCreditNoteWithFreeCustomerData(
-                Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.TaxpayerName,
-                PINNumber, Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.HeadQuarters,
-                Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.Address,
-                Brarovo.Front.Api.ZalriZo.Properties.Settings.Default.PostalCodeAndCity,
+                Settings.Default.TaxpayerName,
+                PINNumber, Settings.Default.HeadQuarters,
+                Settings.Default.Address,
+                Settings.Default.PostalCodeAndCity,
                 string.Empty,
                 relatedInvoiceNum,
                 orderNumber);
@@ -239,7 +229,7 @@ namespace Brarovo.Front.Api.ZalriZo
             {
                 // Actions and functions lock on the same object, so only one command at a time
                 // reaches the device.
-                lock (lockExecuteCommand1)
+                lock (lockExecuteCommand)
                 {
                     action();
                 }
@@ -259,7 +249,7 @@ namespace Brarovo.Front.Api.ZalriZo
         {
             try
             {
-                lock (lockExecuteCommand1)
+                lock (lockExecuteCommand)
                 {
                     return func();
                 }
@@ -279,16 +269,16 @@ namespace Brarovo.Front.Api.ZalriZo
             Log.Error("Printer Exception", x);
             var messageList = new List<string>();
 
-            if (x is SException fpCoreException_1_1) // ESException
+            if (x is SException fpCoreException) // ESException
             {
-                switch (fpCoreException_1_1.ErrType)
+                switch (fpCoreException.ErrType)
                 {
                     case SErrorType.SE_CommandFailed:
                         // Device status bytes are reported only when at least one is non-zero;
                         // otherwise a failed command adds no message and the list may be empty.
-                        if (fpCoreException_1_1.STE1 != 0 || fpCoreException_1_1.STE2 != 0) // Фискальное устройство сообщило об ошибке
+                        if (fpCoreException.STE1 != 0 || fpCoreException.STE2 != 0) // Фискальное устройство сообщило об ошибке
                         {
-                            messageList.Add($"STE1 = {fpCoreException_1_1.STE1}, STE2 = {fpCoreException_1_1.STE2}"); // fpCore error message
+                            messageList.Add($"STE1 = {fpCoreException.STE1}, STE2 = {fpCoreException.STE2}"); // fpCore error message
                         }
                         break;
                     case SErrorType.ErrorInC_Net_Bridge:
@@ -296,7 +286,7 @@ namespace Brarovo.Front.Api.ZalriZo
                     case SErrorType.HTTP_ProtocolError:
                     // Every other FPcore error type falls through to its own message text.
                     default:
-                        messageList.Add(fpCoreException_1_1.Message); // fpCore error message
+                        messageList.Add(fpCoreException.Message); // fpCore error message
                         break;
                 }
             }
