@@ -41,53 +41,52 @@ namespace Brarovo.Front.Api.ZalriZo
         {
             KenyaVatMaps = new HashSet<KenyaVatMap>();
 
-            Brarovo.Front.Api.ZalriZo.PluginContext.Log.Info("Loading Kenya's VATs");
-            var _vatArrayByLines = Settings.Default.VatKenya;
+            PluginContext.Log.Info("Loading Kenya's VATs");
 
             // Each line must read "letter;original;additional"; any bad line is logged and
             // skipped, so a fully bad setting leaves the set empty rather than failing.
-            foreach (string _vatByLie in _vatArrayByLines)
+            foreach (string _vatByLine in Settings.Default.VatKenya)
             {
-                string[] _vatDataByElement = _vatByLie.Split(';');
+                string[] _vatDataByElement = _vatByLine.Split(';');
                 if (_vatDataByElement.Length != 3)
                 {
-                    Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT '{_vatByLie}' incorrect and not loaded.");
+                    PluginContext.Log.Error($"Kenya's VAT '{_vatByLine}' incorrect and not loaded.");
                     continue;
                 }
                 if (_vatDataByElement[0].Length != 1)
                 {
-                    Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT key '{_vatDataByElement[0]}' should have just 1 letter.");
+                    PluginContext.Log.Error($"Kenya's VAT key '{_vatDataByElement[0]}' should have just 1 letter.");
                     continue;
                 }
                 // The letter is appended to "VAT_Class_", so only letters A to E match an
                 // OptionVATClass member; the match is case-sensitive.
                 if (!(Enum.TryParse($"VAT_Class_{_vatDataByElement[0]}", out OptionVATClass _vatKey)))
                 {
-                    Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT '{_vatDataByElement[0]}' can't convert to FPCore VAT_Class has incorrect key {_vatDataByElement[0]}.");
+                    PluginContext.Log.Error($"Kenya's VAT '{_vatDataByElement[0]}' can't convert to FPCore VAT_Class has incorrect key {_vatDataByElement[0]}.");
                     continue;
                 }
                 // decimal.TryParse uses the current culture, so whether "16.5" or "16,5" parses
                 // depends on the machine's regional settings.
                 if (!(decimal.TryParse(_vatDataByElement[1], out decimal _originalVat)))
                 {
-                    Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT '{_vatDataByElement[0]}' has incorrect value 1 {_vatDataByElement[1]} try to use comma/dot to percent rate.");
+                    PluginContext.Log.Error($"Kenya's VAT '{_vatDataByElement[0]}' has incorrect value 1 {_vatDataByElement[1]} try to use comma/dot to percent rate.");
                     continue;
                 }
                 if (!(decimal.TryParse(_vatDataByElement[2], out decimal _additionalVat)))
                 {
-                    Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT '{_vatDataByElement[0]}' has incorrect value 2 {_vatDataByElement[2]} try to use comma/dot to percent rate.");
+                    PluginContext.Log.Error($"Kenya's VAT '{_vatDataByElement[0]}' has incorrect value 2 {_vatDataByElement[2]} try to use comma/dot to percent rate.");
                     continue;
                 }
 
                 // The set compares maps by Key, so a repeated key is not added.
                 if (!KenyaVatMaps.Add(new KenyaVatMap(_vatDataByElement[0], _originalVat, _additionalVat, _vatKey)))
                 {
-                    Brarovo.Front.Api.ZalriZo.PluginContext.Log.Error($"Kenya's VAT '{_vatByLie}' not added, beacuse key '{_vatDataByElement[0]}' already exist.");
+                    PluginContext.Log.Error($"Kenya's VAT '{_vatByLine}' not added, beacuse key '{_vatDataByElement[0]}' already exist.");
                     continue;
                 }
             }
 
-            Brarovo.Front.Api.ZalriZo.PluginContext.Log.Info("Kenya's VATs loaded.");
+            PluginContext.Log.Info("Kenya's VATs loaded.");
         }
 
     }

@@ -22,10 +22,8 @@ namespace Brarovo.Front.Api.ZalriZo
         /// </summary>
         public static string NormevioName(this string name)
         {
-            string ErpName = name;
-            
             Regex rgx = new Regex("[^0-9a-zA-Z ]+");
-            var t = rgx.Replace(ErpName, "");
+            var t = rgx.Replace(name, "");
 
             // max 30 chatrs for name in CRU fiscal receipt
             if (t.Length > 30)
