@@ -80,10 +80,10 @@ namespace Brarovo.Front.Api.ZalriZo
         /// Caller attributes fill in the member name, file and line. Serialization runs even when
         /// PluginDebug is off.
         /// </summary>
-        public static void Debug(this ILog log, object data, [CallerMemberName] string ClassName="", [CallerLineNumber] long LineNumber = 0, [CallerFilePath] string filename ="")
+        public static void Debug(this ILog log, object data, [CallerMemberName] string MemberName="", [CallerLineNumber] long LineNumber = 0, [CallerFilePath] string filename ="")
         {
             string dataJSON =  JsonConvert.SerializeObject(data, PluginHelpers.jsonSerializerSettings);
-            Debug(log, $"{ClassName} (file:{Path.GetFileName(filename)} , line {LineNumber}) ::\n{dataJSON}");
+            Debug(log, $"{MemberName} (file:{Path.GetFileName(filename)} , line {LineNumber}) ::\n{dataJSON}");
         }
 
         public static void Debug(this ILog log, string text)
